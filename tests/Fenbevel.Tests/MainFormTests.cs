@@ -97,6 +97,7 @@ namespace Fenbevel.Tests
             Menu(form, "Микросхема", "Стирание").PerformClick();
             Menu(form, "Микросхема", "Верификация").PerformClick();
             Menu(form, "Микросхема", "Отмена").PerformClick();
+            Assert.Equal(Color.Black, ColourOf(log, "Стирание..."));
             Assert.Contains("Стирание выполнено.", log.Text);
             Assert.Equal(Color.Red, ColourOf(log, "Ошибка верификации."));
             Assert.Equal(20, log.Lines.Count(l => l.Contains(", прочитано 0xFF")));
