@@ -78,7 +78,8 @@ namespace Ralrono
 
         /// <summary>
         /// Returns an empty list unless an end-of-file record (type 01) was seen. Any line that
-        /// does not start with ':' discards everything read so far.
+        /// does not start with ':', or is a short or malformed record, discards everything read
+        /// so far.
         /// </summary>
         public List<MaskByte> ReadMaskFromHex()
         {
@@ -153,6 +154,11 @@ namespace Ralrono
                 catch (IOException)
                 {
 
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException
+                    || e is ArgumentOutOfRangeException)
+                {
+                    Mask.Clear();
                 }
                 sr.Close();
             }

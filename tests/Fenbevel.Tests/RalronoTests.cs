@@ -58,6 +58,9 @@ namespace Fenbevel.Tests
             File.WriteAllLines(_hex, new[] { ":0400100011121314A2", "0400100011121314A2", ":00000001FF" });
             Assert.Empty(new HexAdaptor(_hex).ReadMaskFromHex());
 
+            File.WriteAllLines(_hex, new[] { ":0400100011121314A2", ":00000001FF", ":0400" });
+            Assert.Empty(new HexAdaptor(_hex).ReadMaskFromHex());
+
             Assert.Empty(new HexAdaptor(_hex + ".missing").ReadMaskFromHex());
         }
 
