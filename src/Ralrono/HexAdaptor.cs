@@ -16,7 +16,7 @@ namespace Ralrono
         }
 
         public MaskByte()
-            : this((uint)0, 0)
+            : this(0, 0)
         {
         }
 
@@ -118,27 +118,22 @@ namespace Ralrono
                             // Extended linear address: the data gives the upper 16 bits for the
                             // data records that follow, e.g. "0800" becomes 0x08000000.
                             case 0x04:
-                                bytes = tmpstr.Substring(9, (int)LEN * 2);
+                                bytes = tmpstr.Substring(9, LEN * 2);
                                 uBaseLinearAddr = UInt32.Parse(bytes,
                                     System.Globalization.NumberStyles.HexNumber);
 
                                 uBaseLinearAddr = uBaseLinearAddr << 16;
                                 break;
                             case 0x00:
-                                bytes = tmpstr.Substring(9, (int)LEN * 2);
-                                byte[] data = new Byte[(int)LEN];
+                                bytes = tmpstr.Substring(9, LEN * 2);
 
                                 // Each byte gets base + offset + index. For example, base
                                 // 0x08000000, offset 0x0010 and i = 3 give 0x08000013.
-                                for (int i = 0; i < (int)LEN; i++)
+                                for (int i = 0; i < LEN; i++)
                                 {
                                     string databyte = bytes.Substring(i * 2, 2);
-                                    data[i] = Byte.Parse(databyte,
-                                        System.Globalization.NumberStyles.HexNumber);
-                                    MaskByte masked = new MaskByte(
-                                        (uint)((UInt32)(OFFSET + uBaseLinearAddr) + (UInt32)i),
-                                        data[i]);
-                                    Mask.Add(masked);
+                                    Mask.Add(new MaskByte(OFFSET + uBaseLinearAddr + (uint)i,
+                                        Byte.Parse(databyte, System.Globalization.NumberStyles.HexNumber)));
 
                                 }
 
