@@ -10,9 +10,9 @@ namespace Fenbevel
         public string SourceClass { get; set; }
         public string Message { get; set; }
 
-        public DebugMessageParam(string srcclas, string msg)
+        public DebugMessageParam(string sourceClass, string msg)
         {
-            SourceClass = srcclas;
+            SourceClass = sourceClass;
             Message = msg;
         }
     }
